@@ -58,6 +58,7 @@ public class FPSInputController : MonoBehaviour
 		killedenemy = 0;
 		windText.SetActive (false);
 		windforce = Random.Range (50, -50);
+		GUI_Controller.hintWind = "Wind : " + (windforce < 0 ? "< " + (-windforce / 10f) : "> " + (windforce / 10f));
 		binoculars = false;
 		zoomClick = false;
 		zoomtexture.enabled = false;

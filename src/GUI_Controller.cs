@@ -176,7 +176,7 @@ public class GUI_Controller : MonoBehaviour {
 				GUI.DrawTexture (new Rect (340, 145, 400, 47), completedtext);
 			
 				//If it is not the last level and the Next Level Button is pressed, it will increase the key in saving LevelSelected for the next play
-				if (Application.loadedLevel < 8 && GUI.Button (new Rect (originalWidth / 2 - 90, originalHeight / 2 - 70, 208, 80), string.Empty, nextstyle)) {
+				if (PlayerPrefs.GetInt ("LevelSelected") < 8 && GUI.Button (new Rect (originalWidth / 2 - 90, originalHeight / 2 - 70, 208, 80), string.Empty, nextstyle)) {
 
 					int selectedLevel = PlayerPrefs.GetInt ("LevelSelected");
 					int newLevel = selectedLevel+1;
