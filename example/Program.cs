@@ -20,7 +20,7 @@ public static class Program
 	public static void Start(string prefsFile)
 	{
 		PlayerPrefs.Open(prefsFile);
-		if (Application.loadedLevelName == null)
+		if (Application.loadedLevelName == null)	// no scene yet: the first start registers them
 			Scenes.Register();
 		held = null;
 		Player.Load("MainMenu");

@@ -133,9 +133,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class YieldInstruction { }
-
-	public class WaitForSeconds : YieldInstruction
+	public class WaitForSeconds
 	{
 		public readonly float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
@@ -173,7 +171,6 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public float distance;
-		public Vector3 point;
 	}
 
 	public static class Physics
@@ -198,7 +195,7 @@ namespace UnityEngine
 					far = Math.Min(far, Math.Max(a, b));
 				}
 				if (near <= far && near < hit.distance)
-					hit = new RaycastHit { collider = box, distance = near, point = origin + direction * near };
+					hit = new RaycastHit { collider = box, distance = near };
 			}
 			return hit.collider != null;
 		}

@@ -90,7 +90,7 @@ namespace UnityEngine
 			Input.touches = touches;
 			Time.deltaTime = Time.timeScale / 60f;
 			Time.time += Time.deltaTime;
-			Each("Start", b => !b.started && (b.started = true));
+			Each("Start", b => !b.started && (b.started = true));	// once, before the first Update
 			Each("Update", b => true);
 			foreach (Routine r in routines.ToArray())
 				if (!r.owner.gameObject.activeInHierarchy)
