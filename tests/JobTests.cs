@@ -20,7 +20,7 @@ public class JobTests : Play
 	[Fact]
 	public void ArenaSelectionSetsTheArenaAndOpensLevelSelection()
 	{
-		Do("tap 512 529", "wait 1.1", "tap 322 384", "wait 1.1");
+		Arena("Jungle");
 		Assert.Equal("Jungle", EnvorimentSelection.str_Envoriment);
 		Assert.Equal(1, Seen("scene: LevelSelection"));
 	}
@@ -28,7 +28,7 @@ public class JobTests : Play
 	[Fact]
 	public void LevelSelectionStoresTheLevelAndLoadsTheArenaSceneASecondLater()
 	{
-		Do("tap 512 529", "wait 1.1", "tap 322 384", "wait 1.1");
+		Arena("Jungle");
 		Assert.Equal(1, PlayerPrefs.GetInt("LevelCompletedJungle"));
 		Assert.True(Drew("Button level1 (160, 284"));
 		Assert.True(Drew("Button Locked (300, 284"));
@@ -43,7 +43,8 @@ public class JobTests : Play
 	[Fact]
 	public void BackReturnsToTheMainMenu()
 	{
-		Do("tap 512 529", "wait 1.1", "tap 132 384", "wait 1.1", "tap 70 135", "wait 0.9");
+		Arena("Desert");
+		Do("tap 70 135", "wait 0.9");
 		Assert.Equal(0, Seen("scene: MainMenu"));
 		Do("wait 0.2");
 		Assert.Equal(1, Seen("scene: MainMenu"));

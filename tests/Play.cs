@@ -33,11 +33,17 @@ public abstract class Play
 		Do("tap " + (210 + 140 * ((n - 1) % 4)) + " " + (339 + 120 * ((n - 1) / 4)));
 	}
 
-	/// <summary>Play, the arena, level n and, if start, the hint panel's Start.</summary>
-	protected static void Mission(string arena, int n, bool start = true)
+	/// <summary>From the main menu: Play, then the arena, into level selection.</summary>
+	protected static void Arena(string arena)
 	{
 		int a = Array.IndexOf(new[] { "Desert", "Jungle", "Stadium", "Green", "Meadow" }, arena);
 		Do("tap 512 529", "wait 1.1", "tap " + (132 + 190 * a) + " 384", "wait 1.1");
+	}
+
+	/// <summary>The arena, level n and, if start, the hint panel's Start.</summary>
+	protected static void Mission(string arena, int n, bool start = true)
+	{
+		Arena(arena);
 		Level(n);
 		Do("wait 1.1");
 		if (start)

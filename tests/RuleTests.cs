@@ -8,7 +8,7 @@ public class RuleTests : Play
 	public void ProgressOpensLevelsOneToNAndLockedSlotsAreInert()
 	{
 		PlayerPrefs.SetInt("LevelCompletedStadium", 3);
-		Do("tap 512 529", "wait 1.1", "tap 512 384", "wait 1.1");
+		Arena("Stadium");
 		Assert.Equal(3, PlayerPrefs.GetInt("LevelCompletedStadium"));
 		Assert.True(Drew("Button level3 (440, 284"));
 		Assert.True(Drew("Button Locked (580, 284"));
