@@ -39,8 +39,10 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
+			bool waking = value && !active;
 			active = value;
-			Player.WakeUp();
+			if (waking)
+				Player.WakeUp();
 		}
 
 		public T AddComponent<T>() where T : Component, new()
