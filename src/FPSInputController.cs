@@ -243,14 +243,13 @@ public class FPSInputController : MonoBehaviour
 				{
 					// The sign becomes the arrow and the size is shown in tenths. -23 shows " <
 					// 2.3" in red and 17 shows " > 1.7" in white.
-					int badeigest = -(windforce);
-					float result = (float)(badeigest) / 10f;
+					float result = -windforce / 10f;
 					windText.GetComponent<Text>().text = " < "+result;
 					windText.GetComponent<Text>().color = Color.red;
 				}
 				else
 				{
-					float result = (float)(windforce) / 10f;
+					float result = windforce / 10f;
 					windText.GetComponent<Text>().text = " > "+result;
 					windText.GetComponent<Text>().color = Color.white;
 				}
