@@ -40,7 +40,7 @@ public class FPSInputController : MonoBehaviour
 	private bool holdbreath = false;
 	public float vSliderValue = 60.0f;
 	private int holdtime = 30;
-	private float a;
+	private float holdStart;
 	private int timeCount;
 	public static int windforce;
 	public GameObject windText;
@@ -154,8 +154,8 @@ public class FPSInputController : MonoBehaviour
 						{
 							
 							FPSmotor.Holdbreath (0f);
-							a = Time.time;
-							time_Limit = 30;
+							holdStart = Time.time;
+							time_Limit = holdtime;
 							holdbreath = true;
 						}
 				    }
@@ -164,10 +164,10 @@ public class FPSInputController : MonoBehaviour
 
 			if (holdbreath)
 			{
-				// Whole seconds held so far, with each time truncated before subtracting. With a =
-				// 12.7 and Time.time = 20.3 this gives 20 - 12 = 8, and the next line turns it
+				// Whole seconds held so far, with each time truncated before subtracting. With holdStart
+				// = 12.7 and Time.time = 20.3 this gives 20 - 12 = 8, and the next line turns it
 				// into 30 - 8 = 22 seconds left.
-				timeCount = (int)Time.time - (int)a; 
+				timeCount = (int)Time.time - (int)holdStart; 
 				timeCount = time_Limit - timeCount;
 				if (timeCount <= 0)
 				{
