@@ -98,7 +98,7 @@ public class LevelSelection : MonoBehaviour {
 		}
 		if(EnvorimentSelection.str_Envoriment == "Green")
 		{
-			Greenish();
+			Green();
 		}
 		if(EnvorimentSelection.str_Envoriment == "Meadow")
 		{
@@ -393,7 +393,7 @@ public class LevelSelection : MonoBehaviour {
 	/// <summary>
 	/// Drawn for the "Green" arena. It is gated by LevelCompletedGreen and loads 360GameScene.
 	/// </summary>
-	void Greenish () 
+	void Green () 
 	{
 		if(EnvorimentSelection.str_Envoriment == "Green")
 		{
