@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job of ../shared/DESIGN.md, in its order.</summary>
-public class JobTests : Play
+/// <summary>One test for each thing the game does, in the order a player meets them.</summary>
+public class FeatureTests : Play
 {
 	[Fact]
 	public void MainMenuPlayOpensArenasAndZoomAndFireReachTheGunOnce()
